@@ -568,6 +568,7 @@ public class carbasiccontroller : MonoBehaviour
 	void displayspeed()
 	{
 		TextColor();
+		Speedometer.text = speed.ToString();
 		// Maps 0..220 onto the needle range 90..-80 degrees; InverseLerp clamps, so anything above
 		// 220 pins the needle at -80. Example: speed 110 gives 0.5, so the angle is 5.
 		float desiredPosition = Mathf.Lerp(MinAngle, MaxAngle, Mathf.InverseLerp(0, 220, speed));

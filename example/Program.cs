@@ -1,0 +1,132 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+/// <summary>
+/// Plays the engine's part from the command line: presses the garage's buttons, loads a level,
+/// drives, crosses checkpoints and a finish, and prints what the screens show after each step.
+/// All rules are the game's own, in src/.
+/// </summary>
+public static class Program
+{
+    const string Usage = "usage: [points=N] [BUTTON ...] [level=Level_NN] [drive=SECONDS@RPM] [checkpoint] [finish=first|line] [garage] ...\n" +
+        "BUTTON is a garage button's method: ToggleLeft, ToggleRight, SpeedUpgrade, BrakeUpgrade, HandleUpgrade, Unlocking25000 ... Unlocking225000, UnlockingChallenger, OK";
+
+    public static int Main(string[] args)
+    {
+        if (args.Length == 0)
+        {
+            Console.WriteLine(Usage);
+            return 2;
+        }
+        foreach (string points in args.Where(a => a.StartsWith("points=")))
+        {
+            PlayerPrefs.SetFloat("Points", float.Parse(points.Substring(7)));
+        }
+        Scenes.Start();
+        Show("start");
+        foreach (string arg in args.Where(a => !a.StartsWith("points=")))
+        {
+            string[] parts = arg.Split('=', 2);
+            switch (parts[0])
+            {
+                case "level":
+                    Load(EngineLoop.BuildScenes.IndexOf(parts[1]));
+                    break;
+                case "garage":
+                    Load(0);
+                    break;
+                case "drive":
+                    Drive(parts[1]);
+                    break;
+                case "checkpoint":
+                    Scenes.Get("Checkpoint1").SendMessage("OnTriggerEnter", Car().GetComponent<Collider>());
+                    EngineLoop.Step();
+                    break;
+                case "finish":
+                    Scenes.Get(parts[1] == "line" ? "FinishLine" : "FinishFirst").SendMessage("OnTriggerEnter", Car().GetComponent<Collider>());
+                    EngineLoop.Step();
+                    break;
+                default:
+                    if (!Press(arg))
+                    {
+                        Console.WriteLine("unknown step: " + arg + "\n" + Usage);
+                        return 2;
+                    }
+                    EngineLoop.Step();
+                    break;
+            }
+            Show(arg);
+        }
+        return 0;
+    }
+
+    static bool Press(string method)
+    {
+        var pressed = Scenes.Objects.Values.Distinct().Where(go => go.activeInHierarchy && go.GetComponentsInChildren<MonoBehaviour>()
+            .Any(script => script.gameObject == go && script.GetType().GetMethod(method, Type.EmptyTypes) != null)).ToList();
+        pressed.ForEach(go => go.SendMessage(method));
+        return pressed.Count > 0;
+    }
+
+    static void Load(int buildIndex)
+    {
+        Scenes.Get<CharacterSelection>("Cars").LoadLevel(buildIndex);
+        while (SceneManager.GetActiveScene().buildIndex != buildIndex)
+        {
+            EngineLoop.Step();
+        }
+        EngineLoop.Step();
+    }
+
+    static void Drive(string spec)
+    {
+        string[] parts = spec.Split('@');
+        foreach (WheelCollider wheel in Car().GetComponentsInChildren<WheelCollider>())
+        {
+            wheel.rpm = float.Parse(parts[1]);
+        }
+        for (float t = 0; t < float.Parse(parts[0]); t += 0.02f)
+        {
+            EngineLoop.Step(0.02f);
+        }
+    }
+
+    static GameObject Car() => Scenes.Makes.Select(Scenes.Get).FirstOrDefault(car => car.activeSelf);
+
+    static string Text(string name) => Scenes.Get<Text>(name).text;
+
+    static void Show(string step)
+    {
+        Console.WriteLine($"> {step}");
+        string scene = SceneManager.GetActiveScene().name;
+        Console.WriteLine($"  scene: {scene}   car: {Car()?.name}   points: {ScoreManager.Points}");
+        if (scene == Scenes.Garage)
+        {
+            string make = Car().name;
+            Console.WriteLine($"  prices: speed {Text(make + "SpeedText")}, brake {Text(make + "BrakeText")}, handling {Text(make + "HandleText")}" +
+                $"   sliders: {Scenes.Get<Slider>("Acceleration").value} {Scenes.Get<Slider>("Brakes").value} {Scenes.Get<Slider>("Handling").value}" +
+                $"   top speed {Speed(make)}");
+        }
+        else
+        {
+            Console.WriteLine($"  task: {Text("Task")}   level: {Text("Level")}   checkpoints: {Text("CompletedCheckPoints")}/{Text("TotalCheckPoints")}" +
+                $"   timer: {Text("Timer")}");
+            Console.WriteLine($"  speedometer: {Text("Speedometer")} km/h, needle {Scenes.Get("SpeedoMeterPin").transform.eulerAngles.z:F0}°" +
+                $"   bonus: {carbasiccontroller.BonusCashEarned}   drive torque: {Car().GetComponentsInChildren<WheelCollider>()[2].motorTorque}");
+            if (Scenes.Get("WinScreen").activeSelf || Scenes.Get("LoseScreen").activeSelf)
+            {
+                Console.WriteLine($"  {(Scenes.Get("WinScreen").activeSelf ? "WIN: " + Text("WinscreenMessage") : "LOSE: " + Text("LoseScreenMessage"))}" +
+                    $"   cash {Text("CashEarned")} + bonus {Text("BonusCashEarned")}");
+            }
+        }
+        string[] panels = { "NotEnufCoins", "NoCash", "Unlock", "Loading", "DeadLine", "CheckPointer", "StopWatch", "FinishFirst", "FinishLine" };
+        var on = panels.Concat(Enumerable.Range(1, 9).Select(i => "UnLock" + i * 25))
+            .Where(name => Scenes.Objects.ContainsKey(name) && Scenes.Get(name).activeInHierarchy);
+        Console.WriteLine("  on: " + string.Join(", ", on));
+    }
+
+    static float Speed(string make) => (float)typeof(carbasiccontroller).GetField(make + "MaxSpeed").GetValue(null);
+}
