@@ -142,7 +142,7 @@ public static class Scenes
 
     /// <summary>Points each empty GameObject, Text, Slider, Transform and Texture2D field at the
     /// scene object of that name, made plainly the first time it is asked for.</summary>
-    static void Fill(MonoBehaviour script)
+    public static void Fill(MonoBehaviour script)
     {
         Type[] scene = { typeof(GameObject), typeof(Transform), typeof(Texture2D), typeof(Text), typeof(Slider) };
         foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))

@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's player loop. The engine is not here: the host (the example or a
-// test) builds a scene's objects, then calls Step to run one frame: Awake, Start, FixedUpdate,
-// Update, coroutines, scene loads and destroys, with Time.deltaTime the step's length. It also
-// queues the frame's input and keeps what the engine would show: URLs opened, quit, log, gizmos.
+// test) builds a scene's objects, then calls Step to run one frame: scene loads move on, then
+// Awake, Start, FixedUpdate, Update, coroutines and destroys, with Time.deltaTime the step's
+// length. It also queues the frame's input and keeps what the engine would show: URLs opened,
+// quit, log, gizmos.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -90,6 +91,10 @@ namespace UnityEngine
             Time.deltaTime = deltaTime * Time.timeScale;
             Time.time += Time.deltaTime;
             Time.realtimeSinceStartup += deltaTime;
+            foreach (AsyncOperation load in loads.ToList())
+            {
+                load.Advance();
+            }
             for (int pass = 0; pass < 10 && AwakeAndStart(); pass++)
             {
             }
@@ -101,10 +106,6 @@ namespace UnityEngine
                 {
                     Resume(coroutine);
                 }
-            }
-            foreach (AsyncOperation load in loads.ToList())
-            {
-                load.Advance();
             }
             foreach (Object obj in pendingDestroy.ToList())
             {
