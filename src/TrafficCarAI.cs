@@ -232,10 +232,9 @@ public class TrafficCarAI : MonoBehaviour
         float DistanceofCurrentnode = Vector3.Distance(transform.position, nodes[currentnode].position);
         if (currentnode > 0)
         {
-            float DistanceofPreviousnode = Vector3.Distance(transform.position, nodes[currentnode - 1].position);
+            PreviousNodeDistance = Vector3.Distance(transform.position, nodes[currentnode - 1].position);
         }
 
-        // PreviousNodeDistance is never assigned, so it stays 0 and this branch never runs.
         if (DistanceofCurrentnode < PreviousNodeDistance)
         {
             NearestNode = currentnode;

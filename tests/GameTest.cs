@@ -21,15 +21,18 @@ public abstract class GameTest
         FB.Calls.Clear();
         LogView.Lines.Clear();
         UnityEngine.Random.InitState(1);
-        foreach (Type type in typeof(ScoreManager).Assembly.GetTypes().Where(t => (t.Namespace == null || t.Namespace == "Facebook.Unity") && !t.IsGenericTypeDefinition))
+        foreach (var (field, value) in Initial)
         {
-            foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsInitOnly && !f.IsLiteral))
-            {
-                field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
-            }
-            type.TypeInitializer?.Invoke(null, null);
+            field.SetValue(null, value);
         }
     }
+
+    /// <summary>The scripts' static fields as they stood before any test ran.</summary>
+    static readonly (FieldInfo, object)[] Initial = typeof(ScoreManager).Assembly.GetTypes()
+        .Where(t => (t.Namespace == null || t.Namespace == "Facebook.Unity") && !t.IsGenericTypeDefinition)
+        .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+        .Where(f => !f.IsInitOnly && !f.IsLiteral)
+        .Select(f => (f, f.GetValue(null))).ToArray();
 
     /// <summary>Starts in the garage with the given car saved as selected, then opens the level;
     /// its scripts start on the first Step.</summary>

@@ -1,0 +1,78 @@
+using UnityEngine;
+using Xunit;
+
+public class FinishTests : GameTest
+{
+    static Collider Enter(string finish, string make, float bonus)
+    {
+        carbasiccontroller.BonusCashEarned = bonus;
+        Collider car = Scenes.Get(make).GetComponent<Collider>();
+        Scenes.Get(finish).SendMessage("OnTriggerEnter", car);
+        return car;
+    }
+
+    [Fact]
+    public void FinishingFirstPaysTheLevelsCashAndAReplayPaysLess()
+    {
+        OpenLevel("Level_05", "Porsche");
+        EngineLoop.Step();
+        Enter("FinishFirst", "Porsche", 300);
+        Assert.Equal((true, false, false), (On("WinScreen"), On("FinishFirst"), On("CarCTRLS")));
+        Assert.Equal(("2000", "300", 2300f), (Text("CashEarned"), Text("BonusCashEarned"), PlayerPrefs.GetFloat("Points")));
+        Assert.Equal(1, PlayerPrefs.GetInt("LevelUnlocked05"));
+
+        OpenLevel("Level_05", "Porsche");
+        EngineLoop.Step();
+        Enter("FinishFirst", "Porsche", 0);
+        Assert.Equal(("250", 2550f), (Text("CashEarned"), ScoreManager.Points));
+    }
+
+    [Fact]
+    public void ARivalFinishingFirstShowsTheDeadline()
+    {
+        OpenLevel("Level_05");
+        EngineLoop.Step();
+        Scenes.Get("FinishFirst").SendMessage("OnTriggerEnter", Car("EMercedes"));
+        Enter("FinishFirst", "Fiat", 300);
+        Assert.Equal((true, false, false, 0f), (On("DeadLine"), On("FinishFirst"), On("WinScreen"), ScoreManager.Points));
+    }
+
+    [Fact]
+    public void TheFinishLinePaysFromItsOwnTable()
+    {
+        OpenLevel("Level_03");
+        EngineLoop.Step();
+        Enter("FinishLine", "Fiat", 10);
+        Assert.Equal(("1500", false, 1510f), (Text("CashEarned"), On("StopWatch"), PlayerPrefs.GetFloat("Points")));
+        Enter("FinishLine", "Fiat", 10);
+        Assert.Equal(("250", 1770f, 1), (Text("CashEarned"), ScoreManager.Points, PlayerPrefs.GetInt("LevelUnlocked03")));
+    }
+
+    [Fact]
+    public void TheDeadlineAndTheWaterLoseAndBankTheCash()
+    {
+        OpenLevel("Level_01");
+        Deadline deadline = Scenes.Get("DeadLine").AddComponent<Deadline>();
+        deadline.LoseScreenFirst = Scenes.Get("LoseScreen");
+        Scenes.Fill(deadline);
+        WaterScript water = Make("Water").AddComponent<WaterScript>();
+        (water.LoseScreen, water.CarCTRLS) = (Scenes.Get("LoseScreen"), Scenes.Get("CarCTRLS"));
+        selfdestruct gone = Make("Arrow").AddComponent<selfdestruct>();
+        (gone.Winscreen, gone.LoseScreen) = (Scenes.Get("WinScreen"), Scenes.Get("LoseScreen"));
+        Steps(2);
+        Scenes.Get("DeadLine").SetActive(true);
+        carbasiccontroller.BonusCashEarned = 40;
+        EngineLoop.Step();
+        Assert.True(gone.gameObject);
+
+        Scenes.Get("DeadLine").SendMessage("OnTriggerEnter", Car("EFiat"));
+        Assert.False(On("LoseScreen"));
+        Scenes.Get("DeadLine").SendMessage("OnTriggerEnter", Scenes.Get("Fiat").GetComponent<Collider>());
+        Assert.Equal((true, false, "0", "40", 40f), (On("LoseScreen"), On("CarCTRLS"), Text("CashEarned"), Text("BonusEarned"), PlayerPrefs.GetFloat("Points")));
+        EngineLoop.Step();
+        Assert.False(gone.gameObject);
+
+        water.SendMessage("OnTriggerEnter", Car("Mustang"));
+        Assert.Equal(80f, PlayerPrefs.GetFloat("Points"));
+    }
+}
