@@ -50,7 +50,8 @@ namespace UnityEngine
             GameObject copy = CopyHierarchy(source, null, map);
             copy.name = source.name + "(Clone)";
             copy.transform.position = position;
-            copy.transform.rotation = rotation;
+            // The engine takes an all-zero rotation, a Quaternion never set, as no rotation.
+            copy.transform.rotation = rotation.w == 0 && rotation.x == 0 && rotation.y == 0 && rotation.z == 0 ? Quaternion.identity : rotation;
             foreach (var pair in map)
             {
                 if (pair.Key is Component && !(pair.Key is Transform))
