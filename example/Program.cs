@@ -118,8 +118,9 @@ public static class Program
                 $"   bonus: {carbasiccontroller.BonusCashEarned}   drive torque: {Car().GetComponentsInChildren<WheelCollider>()[2].motorTorque}");
             if (Scenes.Get("WinScreen").activeSelf || Scenes.Get("LoseScreen").activeSelf)
             {
-                Console.WriteLine($"  {(Scenes.Get("WinScreen").activeSelf ? "WIN: " + Text("WinscreenMessage") : "LOSE: " + Text("LoseScreenMessage"))}" +
-                    $"   cash {Text("CashEarned")} + bonus {Text("BonusCashEarned")}");
+                Console.WriteLine(Scenes.Get("WinScreen").activeSelf
+                    ? $"  WIN: {Text("WinscreenMessage")}   cash {Text("CashEarned")} + bonus {Text("BonusCashEarned")}"
+                    : $"  LOSE: {Text("LoseScreenMessage")}   bonus {carbasiccontroller.BonusCashEarned}");
             }
         }
         string[] panels = { "NotEnufCoins", "NoCash", "Unlock", "Loading", "DeadLine", "CheckPointer", "StopWatch", "FinishFirst", "FinishLine" };

@@ -70,8 +70,7 @@ public class Countdown : MonoBehaviour
         Timer.text= TimeRemaining.ToString("f0");
 
 
-        // Runs every frame once time is at or below zero, so points are added again on each such
-        // frame while this object stays active.
+        // Once time is at or below zero, Gameover banks the bonus and stops the countdown.
         Gameover();
 
         TextRed();
@@ -96,6 +95,7 @@ public class Countdown : MonoBehaviour
 
             ScoreManager.Points = ScoreManager.Points + carbasiccontroller.BonusCashEarned;
             PlayerPrefs.SetFloat("Points", ScoreManager.Points);
+            enabled = false;
         }
     }
 

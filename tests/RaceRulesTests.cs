@@ -58,6 +58,7 @@ public class RaceRulesTests : GameTest
         EngineLoop.Step();
         Assert.False(On("LoseScreen"));
         EngineLoop.Step();
+        Steps(3);
         Assert.Equal((true, false, 9f), (On("LoseScreen"), On("CarCTRLS"), PlayerPrefs.GetFloat("Points")));
     }
 
