@@ -77,7 +77,7 @@ public class DrivingTests : GameTest
     {
         carbasiccontroller car = Drive("Level_01", "Fiat");
         Steps(110);
-        Scenes.Get("LoseScreen").SetActive(true);
+        Scenes.Get("WinScreen").SetActive(true);
         car.Race();
         EngineLoop.Step();
         Assert.Equal(0, car.WheelRR.motorTorque);
