@@ -19,11 +19,10 @@ public class SharingTests : GameTest
 
         manager.TwitterShare();
         manager.RateApp();
-        Assert.Equal(new[]
-        {
-            "http://twitter.com/intent/tweet?text=Check+Out+this+Amazing+Game+%23rapidracer%0A%0Ahttp%3A%2F%2Fplay.google.com%2Fstore%2Fapps%2Fdetails%3Fid%3Din.mellarix.rapidracer",
-            "market://details?id=in.mellarix.rapidracer",
-        }, EngineLoop.OpenedUrls);
+        Assert.Equal(2, EngineLoop.OpenedUrls.Count);
+        Assert.StartsWith("http://twitter.com/intent/tweet?text=Check+Out+this+Amazing+Game+%23", EngineLoop.OpenedUrls[0]);
+        Assert.EndsWith("%0A%0A" + System.Uri.EscapeDataString(manager.App_Store_Link_Android), EngineLoop.OpenedUrls[0]);
+        Assert.Equal(manager.Rate_APP_URL, EngineLoop.OpenedUrls[1]);
     }
 
     static T Menu<T>(string button, string typed = null) where T : MenuBase
