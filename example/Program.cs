@@ -42,11 +42,11 @@ public static class Program
                     Drive(parts[1]);
                     break;
                 case "checkpoint":
-                    Scenes.Get("Checkpoint1").SendMessage("OnTriggerEnter", Car().GetComponent<Collider>());
+                    Scenes.Get("Checkpoint1").SendMessage("OnTriggerEnter", Scenes.ShownCar().GetComponent<Collider>());
                     EngineLoop.Step();
                     break;
                 case "finish":
-                    Scenes.Get(parts[1] == "line" ? "FinishLine" : "FinishFirst").SendMessage("OnTriggerEnter", Car().GetComponent<Collider>());
+                    Scenes.Get(parts[1] == "line" ? "FinishLine" : "FinishFirst").SendMessage("OnTriggerEnter", Scenes.ShownCar().GetComponent<Collider>());
                     EngineLoop.Step();
                     break;
                 default:
@@ -84,7 +84,7 @@ public static class Program
     static void Drive(string spec)
     {
         string[] parts = spec.Split('@');
-        foreach (WheelCollider wheel in Car().GetComponentsInChildren<WheelCollider>())
+        foreach (WheelCollider wheel in Scenes.ShownCar().GetComponentsInChildren<WheelCollider>())
         {
             wheel.rpm = float.Parse(parts[1]);
         }
@@ -94,18 +94,16 @@ public static class Program
         }
     }
 
-    static GameObject Car() => Scenes.Makes.Select(Scenes.Get).FirstOrDefault(car => car.activeSelf);
-
     static string Text(string name) => Scenes.Get<Text>(name).text;
 
     static void Show(string step)
     {
         Console.WriteLine($"> {step}");
         string scene = SceneManager.GetActiveScene().name;
-        Console.WriteLine($"  scene: {scene}   car: {Car()?.name}   points: {ScoreManager.Points}");
+        Console.WriteLine($"  scene: {scene}   car: {Scenes.ShownCar()?.name}   points: {ScoreManager.Points}");
         if (scene == Scenes.Garage)
         {
-            string make = Car().name;
+            string make = Scenes.ShownCar().name;
             Console.WriteLine($"  prices: speed {Text(make + "SpeedText")}, brake {Text(make + "BrakeText")}, handling {Text(make + "HandleText")}" +
                 $"   sliders: {Scenes.Get<Slider>("Acceleration").value} {Scenes.Get<Slider>("Brakes").value} {Scenes.Get<Slider>("Handling").value}" +
                 $"   top speed {Speed(make)}");
@@ -115,7 +113,7 @@ public static class Program
             Console.WriteLine($"  task: {Text("Task")}   level: {Text("Level")}   checkpoints: {Text("CompletedCheckPoints")}/{Text("TotalCheckPoints")}" +
                 $"   timer: {Text("Timer")}");
             Console.WriteLine($"  speedometer: {Text("Speedometer")} km/h, needle {Scenes.Get("SpeedoMeterPin").transform.eulerAngles.z:F0}°" +
-                $"   bonus: {carbasiccontroller.BonusCashEarned}   drive torque: {Car().GetComponentsInChildren<WheelCollider>()[2].motorTorque}");
+                $"   bonus: {carbasiccontroller.BonusCashEarned}   drive torque: {Scenes.ShownCar().GetComponentsInChildren<WheelCollider>()[2].motorTorque}");
             if (Scenes.Get("WinScreen").activeSelf || Scenes.Get("LoseScreen").activeSelf)
             {
                 Console.WriteLine(Scenes.Get("WinScreen").activeSelf

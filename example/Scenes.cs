@@ -35,6 +35,9 @@ public static class Scenes
 
     public static GameObject Get(string name) => Objects[name];
 
+    /// <summary>The car that CharacterSelection shows.</summary>
+    public static GameObject ShownCar() => Makes.Select(Get).FirstOrDefault(car => car.activeSelf);
+
     public static T Get<T>(string name) => Objects[name].GetComponent<T>();
 
     static void Build(string name)
@@ -132,7 +135,7 @@ public static class Scenes
         return car;
     }
 
-    static GameObject Make(string name, GameObject parent = null, string tag = "Untagged")
+    public static GameObject Make(string name, GameObject parent = null, string tag = "Untagged")
     {
         var go = new GameObject(name) { tag = tag };
         go.transform.SetParent(parent?.transform, false);

@@ -51,12 +51,7 @@ public abstract class GameTest
         }
     }
 
-    protected static GameObject Make(string name, string tag = "Untagged", GameObject parent = null)
-    {
-        var go = new GameObject(name) { tag = tag };
-        go.transform.SetParent(parent?.transform, false);
-        return go;
-    }
+    protected static GameObject Make(string name, string tag = "Untagged", GameObject parent = null) => Scenes.Make(name, parent, tag);
 
     protected static Collider Car(string make) => Make(make, make).AddComponent<BoxCollider>();
 

@@ -5,8 +5,6 @@ using Xunit;
 
 public class GarageTests : GameTest
 {
-    static GameObject ShownCar() => System.Array.Find(Scenes.Makes, make => Scenes.Get(make).activeSelf) is string make ? Scenes.Get(make) : null;
-
     static void Press(string objectName, string method)
     {
         Scenes.Get(objectName).SendMessage(method);
@@ -18,14 +16,14 @@ public class GarageTests : GameTest
     {
         PlayerPrefs.SetInt("SelectedPlayer", 9);
         Scenes.Start();
-        Assert.Equal("Mercedes", ShownCar().name);
+        Assert.Equal("Mercedes", Scenes.ShownCar().name);
 
         Press("Cars", "ToggleRight");
-        Assert.Equal(("Fiat", 0), (ShownCar().name, PlayerPrefs.GetInt("SelectedPlayer")));
+        Assert.Equal(("Fiat", 0), (Scenes.ShownCar().name, PlayerPrefs.GetInt("SelectedPlayer")));
 
         Press("Cars", "ToggleLeft");
         Press("Cars", "ToggleLeft");
-        Assert.Equal(("Lamborghini", 8), (ShownCar().name, PlayerPrefs.GetInt("SelectedPlayer")));
+        Assert.Equal(("Lamborghini", 8), (Scenes.ShownCar().name, PlayerPrefs.GetInt("SelectedPlayer")));
     }
 
     [Fact]

@@ -80,7 +80,7 @@ namespace Facebook.Unity
             Answer("LogInWithReadPermissions", callback, "sign-in is not available", true);
 
         public static void ShareLink(Uri contentURL, string contentTitle, string contentDescription, Uri photoURL, FacebookDelegate<IShareResult> callback) =>
-            Answer("ShareLink " + contentURL + " " + contentTitle, callback, "no user is logged in", false);
+            Answer("ShareLink " + contentURL + " " + contentTitle, callback, IsLoggedIn ? null : "no user is logged in", false);
 
         public static void LogAppEvent(string logEvent, float? valueToSum, Dictionary<string, object> parameters)
         {
@@ -104,7 +104,7 @@ namespace Facebook.Unity
         public static class Mobile
         {
             public static void RefreshCurrentAccessToken(FacebookDelegate<IAccessTokenRefreshResult> callback) =>
-                Answer("RefreshCurrentAccessToken", callback, "no access token to refresh", false);
+                Answer("RefreshCurrentAccessToken", callback, AccessToken.CurrentAccessToken == null ? "no access token to refresh" : null, false);
 
             public static void FetchDeferredAppLinkData(FacebookDelegate<IAppLinkResult> callback) =>
                 Answer("FetchDeferredAppLinkData", callback, null, false);

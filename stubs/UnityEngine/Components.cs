@@ -55,8 +55,7 @@ namespace UnityEngine
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance)
         {
             hitInfo = default;
-            float length = direction.magnitude;
-            Vector3 dir = direction * (1 / length);
+            Vector3 dir = direction * (1 / direction.magnitude);
             float best = maxDistance;
             foreach (BoxCollider box in GameObject.all.Where(go => go.activeInHierarchy).SelectMany(go => go.components.OfType<BoxCollider>()))
             {
@@ -70,16 +69,12 @@ namespace UnityEngine
                 bool missed = false;
                 for (int i = 0; i < 3 && !missed; i++)
                 {
-                    float o = i == 0 ? origin.x : i == 1 ? origin.y : origin.z;
-                    float d = i == 0 ? dir.x : i == 1 ? dir.y : dir.z;
-                    float lo = i == 0 ? min.x : i == 1 ? min.y : min.z;
-                    float hi = i == 0 ? max.x : i == 1 ? max.y : max.z;
-                    if (Math.Abs(d) < 1e-7f)
+                    if (Math.Abs(dir[i]) < 1e-7f)
                     {
-                        missed = o < lo || o > hi;
+                        missed = origin[i] < min[i] || origin[i] > max[i];
                         continue;
                     }
-                    float t1 = (lo - o) / d, t2 = (hi - o) / d;
+                    float t1 = (min[i] - origin[i]) / dir[i], t2 = (max[i] - origin[i]) / dir[i];
                     if (Math.Min(t1, t2) > enter)
                     {
                         enter = Math.Min(t1, t2);
@@ -92,14 +87,9 @@ namespace UnityEngine
                     continue;
                 }
                 best = enter;
-                float side = -Math.Sign(axis == 0 ? dir.x : axis == 1 ? dir.y : dir.z);
-                hitInfo = new RaycastHit
-                {
-                    collider = box,
-                    point = origin + dir * enter,
-                    normal = new Vector3(axis == 0 ? side : 0, axis == 1 ? side : 0, axis == 2 ? side : 0),
-                    distance = enter,
-                };
+                Vector3 normal = Vector3.zero;
+                normal[axis] = -Math.Sign(dir[axis]);
+                hitInfo = new RaycastHit { collider = box, point = origin + dir * enter, normal = normal, distance = enter };
             }
             return hitInfo.collider != null;
         }

@@ -46,9 +46,7 @@ namespace UnityEngine
             coroutines.Clear();
             pendingDestroy.Clear();
             loads.Clear();
-            keysDown.Clear();
-            keysUp.Clear();
-            touches.Clear();
+            ClearInput();
             BuildScenes.Clear();
             OpenedUrls.Clear();
             Log.Clear();
@@ -112,6 +110,11 @@ namespace UnityEngine
                 Remove(obj as GameObject ?? ((Component)obj).gameObject);
             }
             pendingDestroy.Clear();
+            ClearInput();
+        }
+
+        static void ClearInput()
+        {
             keysDown.Clear();
             keysUp.Clear();
             touches.Clear();

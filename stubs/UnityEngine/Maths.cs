@@ -27,6 +27,15 @@ namespace UnityEngine
 
         public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
 
+        public float this[int index]
+        {
+            get => index == 0 ? x : index == 1 ? y : z;
+            set
+            {
+                if (index == 0) x = value; else if (index == 1) y = value; else z = value;
+            }
+        }
+
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
         public static Vector3 operator -(Vector3 a) => new Vector3(-a.x, -a.y, -a.z);
