@@ -13,7 +13,7 @@ using UnityEngine.UI;
 /// </summary>
 public static class Scenes
 {
-    public const string Garage = "01 Car selection menu";
+    public const string Garage = "01 Car selection menu", LevelSelect = "02 Game Mode Select";
 
     public static readonly string[] Makes = { "Fiat", "Honda", "Chevrolet", "Hyundai", "Porsche", "AstonMartin", "Ferrari", "Mustang", "Lamborghini", "Mercedes" };
 
@@ -24,7 +24,7 @@ public static class Scenes
     public static void Start()
     {
         EngineLoop.Reset();
-        EngineLoop.BuildScenes.AddRange(new[] { Garage, "02 Game Mode Select", "03_Timer_LongRun" });
+        EngineLoop.BuildScenes.AddRange(new[] { Garage, LevelSelect, "03_Timer_LongRun" });
         EngineLoop.BuildScenes.AddRange(Enumerable.Range(1, 72).Select(n => $"Level_{n:00}"));
         Make("AdManager").AddComponent<AdManager>();
         EngineLoop.Step();
@@ -35,8 +35,8 @@ public static class Scenes
 
     public static GameObject Get(string name) => Objects[name];
 
-    /// <summary>The car that CharacterSelection shows.</summary>
-    public static GameObject ShownCar() => Makes.Select(Get).FirstOrDefault(car => car.activeSelf);
+    /// <summary>The car that CharacterSelection shows; none in the level select or behind a briefing.</summary>
+    public static GameObject ShownCar() => Makes.Where(Objects.ContainsKey).Select(Get).FirstOrDefault(car => car.activeInHierarchy);
 
     public static T Get<T>(string name) => Objects[name].GetComponent<T>();
 
@@ -47,17 +47,23 @@ public static class Scenes
         {
             BuildGarage();
         }
+        else if (name == LevelSelect)
+        {
+            Fill(Make("LevelSelect").AddComponent<TaskInfoDisplay>());
+        }
         else
         {
             BuildLevel();
         }
+        Make("Facebook").AddComponent<Facebookmanager>();
     }
 
     static void BuildGarage()
     {
         Make("ScoreManager").AddComponent<ScoreManager>();
         GameObject[] cars = CarList(make => Make(make, Get("Cars"), make));
-        Make("NotEnufCoins");
+        GameObject noCoins = Make("NotEnufCoins");
+        Make("NotEnufCoinsClose", noCoins).AddComponent<closewindow>().window = noCoins;
         GameObject unlocks = Make("UnlockButtons");
         string[] buttonTags = { "Fiat", "Honda", "Chevrolet", "Hyundai", "Porsche", "Aston Martin", "Ferrari", "Mustang", "Lamborghini", "Mercedes" };
         GameObject[] buttons = buttonTags.Select((tag, i) => Make("UnLock" + i * 25, unlocks, tag)).ToArray();
@@ -73,6 +79,11 @@ public static class Scenes
 
     static void BuildLevel()
     {
+        // First in the level's script order: the briefing hides the cars and the canvas, with its
+        // timer and loading overlay, before their scripts start.
+        TaskinfoScript briefing = Make("Briefing").AddComponent<TaskinfoScript>();
+        GameObject canvas = Make("SceneCanvas");
+        Make("Loading", canvas);
         foreach (string shared in new[] { "WinScreen", "LoseScreen", "CheckPointer" })
         {
             Make(shared).SetActive(false);
@@ -96,12 +107,13 @@ public static class Scenes
         Fill(line);
         checkpoints checkpoint = Make("Checkpoint1", Make("CheckPoints")).AddComponent<checkpoints>();
         checkpoint.CheckPoint = Get("CheckPointer");
-        GameObject timer = Make("Timer");
+        GameObject timer = Make("Timer", canvas);
         timer.AddComponent<Text>();
         Countdown countdown = timer.AddComponent<Countdown>();
         countdown.AllCTRLS = controls;
         countdown.FinishLine = Make("TimerFinishLine");
         Fill(countdown);
+        Fill(briefing);
     }
 
     /// <summary>The cars under one object whose CharacterSelection shows the saved one.</summary>

@@ -34,13 +34,15 @@ public abstract class GameTest
         .Where(f => !f.IsInitOnly && !f.IsLiteral)
         .Select(f => (f, f.GetValue(null))).ToArray();
 
-    /// <summary>Starts in the garage with the given car saved as selected, then opens the level;
-    /// its scripts start on the first Step.</summary>
+    /// <summary>Starts in the garage with the given car saved as selected, then opens the level and
+    /// closes its briefing; the cars' scripts start on the next Step.</summary>
     protected static void OpenLevel(string level, string make = "Fiat")
     {
         PlayerPrefs.SetInt("SelectedPlayer", Array.IndexOf(Scenes.Makes, make));
         Scenes.Start();
         EngineLoop.OpenScene(level);
+        EngineLoop.Step();
+        Scenes.Get<TaskinfoScript>("Briefing").TaskInfoClose();
     }
 
     protected static void Steps(int frames, float deltaTime = 0.02f)

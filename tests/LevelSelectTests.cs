@@ -7,10 +7,9 @@ public class LevelSelectTests : GameTest
     static TaskInfoDisplay LevelSelect()
     {
         Scenes.Start();
-        TaskInfoDisplay display = Make("LevelSelect").AddComponent<TaskInfoDisplay>();
-        Scenes.Fill(display);
+        EngineLoop.OpenScene(Scenes.LevelSelect);
         EngineLoop.Step();
-        return display;
+        return Scenes.Get<TaskInfoDisplay>("LevelSelect");
     }
 
     [Theory]

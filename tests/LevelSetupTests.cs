@@ -10,7 +10,8 @@ public class LevelSetupTests : GameTest
     public void EachLevelSetsItsTextsGroundTrackAndStartPoint(string level, string task, string label, string winMessage,
         bool finishFirst, string ground, byte r, byte g, byte b, string track)
     {
-        OpenLevel(level);
+        Scenes.Start();
+        EngineLoop.OpenScene(level);
         GameObject[] lands = { Make("BrownLand"), Make("WhiteLand"), Make("GreenLand") };
         LandCreator creator = Make("Land").AddComponent<LandCreator>();
         (creator.BrownLand, creator.WhiteLand, creator.GreenLand) = (lands[0], lands[1], lands[2]);
@@ -24,8 +25,7 @@ public class LevelSetupTests : GameTest
         GameObject cars = Scenes.Get("Cars");
         cars.tag = "Player";
         cars.AddComponent<PlayerPosition>();
-        TaskinfoScript briefing = Make("Briefing").AddComponent<TaskinfoScript>();
-        (briefing.Taskinfo, briefing.Cars, briefing.CarCTRLS, briefing.SceneCanvas) = (Make("Taskinfo"), cars, Scenes.Get("CarCTRLS"), Scenes.Get("SceneCanvas"));
+        TaskinfoScript briefing = Scenes.Get<TaskinfoScript>("Briefing");
 
         Steps(2);
 
@@ -35,14 +35,15 @@ public class LevelSetupTests : GameTest
         Assert.Equal((Color)new Color32(r, g, b, 255), groundRenderer.material.color);
         Assert.Equal(track == "Track 01", track01.activeSelf);
         Assert.Equal(track == "Track 02", track02.activeSelf);
-        Assert.Equal(marker.transform.position, cars.transform.position);
-        Assert.Equal(90, cars.transform.eulerAngles.y, 3);
         Assert.False(cars.activeSelf || Scenes.Get("CarCTRLS").activeSelf || Scenes.Get("SceneCanvas").activeSelf);
         Assert.True(briefing.Taskinfo.activeSelf);
 
         briefing.TaskInfoClose();
+        EngineLoop.Step();
 
         Assert.True(cars.activeSelf && Scenes.Get("CarCTRLS").activeSelf && Scenes.Get("SceneCanvas").activeSelf);
         Assert.False(briefing.Taskinfo.activeSelf);
+        Assert.Equal(marker.transform.position, cars.transform.position);
+        Assert.Equal(90, cars.transform.eulerAngles.y, 3);
     }
 }

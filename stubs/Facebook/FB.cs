@@ -160,7 +160,7 @@ namespace Facebook.Unity.Example
 
     public static class Constants
     {
-        /// <summary>Android and iOS only; this machine is neither.</summary>
-        public static bool IsMobile => false;
+        /// <summary>The engine stand-in plays the phone this game is built for.</summary>
+        public static bool IsMobile => true;
     }
 }
