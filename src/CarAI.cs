@@ -107,10 +107,10 @@ public class CarAI : MonoBehaviour
         
 
         //visuals
-        wheelmeshFL.transform.Rotate(WheelFL.rpm * 60 / 360 ,0,0 * Time.deltaTime);
-        wheelmeshFR.transform.Rotate(WheelFR.rpm * 60 / 360,0 , 0 * Time.deltaTime);
-        wheelmeshRL.transform.Rotate(WheelRL.rpm * 60 / 360 , 0, 0 * Time.deltaTime);
-        wheelmeshRR.transform.Rotate(WheelRR.rpm * 60 / 360 , 0, 0 * Time.deltaTime);
+        wheelmeshFL.transform.Rotate(WheelFL.rpm * 360 / 60 * Time.deltaTime, 0, 0);
+        wheelmeshFR.transform.Rotate(WheelFR.rpm * 360 / 60 * Time.deltaTime, 0, 0);
+        wheelmeshRL.transform.Rotate(WheelRL.rpm * 360 / 60 * Time.deltaTime, 0, 0);
+        wheelmeshRR.transform.Rotate(WheelRR.rpm * 360 / 60 * Time.deltaTime, 0, 0);
 
 
         // The visual yaw follows the collider's steer angle minus the mesh's own z angle, so the
@@ -154,57 +154,56 @@ public class CarAI : MonoBehaviour
         currentspeed = 2 * Mathf.PI * WheelFL.radius * WheelFL.rpm * 60 / 1000;
      
         
-        // Torque on both rear wheels is a per-car constant times SpeedMultiplier. Every matching
-        // block below overwrites the previous one, so the last block that passes sets the value.
-        // The torque is set to zero only when currentspeed exactly equals maxspeed.
-        if (currentspeed != maxspeed)
+        // Torque on both rear wheels is the constant of the car's make, by its tag, times
+        // SpeedMultiplier. The torque is set to zero once currentspeed reaches maxspeed.
+        if (currentspeed < maxspeed)
         {
             if ( tag == "EFiat")
             {
                 WheelRL.motorTorque = FiatMaxSpeed * SpeedMultiplier;
                 WheelRR.motorTorque = FiatMaxSpeed * SpeedMultiplier;
             }
-            if( tag == "EHonda"|| currentspeed != HondaMaxSpeed)
+            if( tag == "EHonda"&& currentspeed != HondaMaxSpeed)
             {
                 WheelRL.motorTorque = HondaMaxSpeed * SpeedMultiplier;
                 WheelRR.motorTorque = HondaMaxSpeed * SpeedMultiplier;
             }
-            if (tag == "EChevrolet"|| currentspeed != ChevroletMaxSpeed)
+            if (tag == "EChevrolet"&& currentspeed != ChevroletMaxSpeed)
             {
                 WheelRL.motorTorque = ChevroletMaxSpeed * SpeedMultiplier;
                 WheelRR.motorTorque = ChevroletMaxSpeed * SpeedMultiplier;
             }
-            if( tag == "EHyundai" || currentspeed != HyundaiMaxSpeed)
+            if( tag == "EHyundai" && currentspeed != HyundaiMaxSpeed)
             {
                 WheelRL.motorTorque = HyundaiMaxSpeed * SpeedMultiplier;
                 WheelRR.motorTorque = HyundaiMaxSpeed * SpeedMultiplier;
             }
-            if ( tag == "EPorsche" ||currentspeed != PorscheMaxSpeed)
+            if ( tag == "EPorsche" &&currentspeed != PorscheMaxSpeed)
             {
                 WheelRL.motorTorque = PorscheMaxSpeed * SpeedMultiplier;
                 WheelRR.motorTorque = PorscheMaxSpeed * SpeedMultiplier;
             }
-            if ( tag == "EAstonMartin" ||currentspeed != AstonMartinMaxSpeed)
+            if ( tag == "EAstonMartin" &&currentspeed != AstonMartinMaxSpeed)
             {
                 WheelRL.motorTorque = AstonMartinMaxSpeed * SpeedMultiplier;
                 WheelRR.motorTorque = AstonMartinMaxSpeed * SpeedMultiplier;
             }
-            if (tag == "EFerrari" || currentspeed != FerrariMaxSpeed)
+            if (tag == "EFerrari" && currentspeed != FerrariMaxSpeed)
             {
                 WheelRL.motorTorque = FerrariMaxSpeed * SpeedMultiplier;
                 WheelRR.motorTorque = FerrariMaxSpeed * SpeedMultiplier;
             }
-            if (tag == "EMustang" || currentspeed != MustangMaxSpeed)
+            if (tag == "EMustang" && currentspeed != MustangMaxSpeed)
             {
                 WheelRL.motorTorque = MustangMaxSpeed * SpeedMultiplier;
                 WheelRR.motorTorque = MustangMaxSpeed * SpeedMultiplier;
             }
-            if (tag == "ELamborghini" || currentspeed != LamborghiniMaxSpeed)
+            if (tag == "ELamborghini" && currentspeed != LamborghiniMaxSpeed)
             {
                 WheelRL.motorTorque = LamborghiniMaxSpeed * SpeedMultiplier;
                 WheelRR.motorTorque = LamborghiniMaxSpeed * SpeedMultiplier;
             }
-            if (tag == "EMercedes" || currentspeed != MercedesMaxSpeed)
+            if (tag == "EMercedes" && currentspeed != MercedesMaxSpeed)
             {
                 WheelRL.motorTorque = MercedesMaxSpeed * SpeedMultiplier;
                 WheelRR.motorTorque = MercedesMaxSpeed * SpeedMultiplier;
@@ -251,21 +250,18 @@ public class CarAI : MonoBehaviour
                 }
             }
         CurrentNodeDistance = Vector3.Distance(transform.position, nodes[currentnode].position);
-        // PreviousNodeDistance is only updated when currentnode > 0. At node 0 it keeps its last
-        // value, so NearestNode may lag or stay put.
-        if(currentnode > 0)
-        {
-            PreviousNodeDistance = Vector3.Distance(transform.position, nodes[currentnode -1].position);
-        }
+        // The path is a loop, so the waypoint before node 0 is the last one.
+        int previousnode = (currentnode + nodes.Count - 1) % nodes.Count;
+        PreviousNodeDistance = Vector3.Distance(transform.position, nodes[previousnode].position);
         if(CurrentNodeDistance < PreviousNodeDistance)
         {
             NearestNode = currentnode;
         }
         else if (PreviousNodeDistance < CurrentNodeDistance)
         {
-            // If the previous waypoint is closer, NearestNode becomes currentnode - 1. When the
+            // If the previous waypoint is closer, NearestNode becomes that waypoint. When the
             // distances are equal, NearestNode is left unchanged.
-            NearestNode = currentnode - 1 ;
+            NearestNode = previousnode ;
         }
         
     }
@@ -332,9 +328,9 @@ public class CarAI : MonoBehaviour
                 {
                     MidHurdle = true;
                     Debug.DrawLine(sensorpoint, hit.point, Color.blue);
-                    // The sign of the ±45 offset comes from the world-space hit normal, not from
-                    // the car's local frame.
-                    if (hit.normal.x > 0 || hit.normal.z > 0)
+                    // The sign of the ±45 offset comes from the hit normal in the car's local frame.
+                    Vector3 localnormal = transform.InverseTransformDirection(hit.normal);
+                    if (localnormal.x > 0 || localnormal.z > 0)
                     {
                         extrasteer = 45;
                     }
@@ -592,14 +588,13 @@ public class CarAI : MonoBehaviour
             targetsteerangle = newsteer + extrasteer;
         }
 
-        // A frame where all three flags are set also satisfies both checks below, so TimeCalc can
-        // grow by up to three deltaTime steps in that frame.
+        // TimeCalc grows by one deltaTime in each blocked frame, and starts again from 0 once the
+        // car is free.
         if (LeftHurdle == true && RightHurdle == true&& MidHurdle == true)
         {
             TimeCalc += 1 * Time.deltaTime;
-            // After 10 seconds of accumulated blocking time, the car is moved to NearestNode and
-            // StartingSpeed restores the level's starting multiplier. The timer is only cleared
-            // when a reset fires, so it keeps its value between separate blocked spells.
+            // After 10 seconds of blocking, the car is moved to NearestNode and
+            // StartingSpeed restores the level's starting multiplier.
             if(TimeCalc >= 10)
             {
                 transform.position = nodes[NearestNode].transform.position;
@@ -609,7 +604,7 @@ public class CarAI : MonoBehaviour
             }
 
         }
-        if (RightHurdle == true && MidHurdle == true)
+        else if (RightHurdle == true && MidHurdle == true)
         {
             TimeCalc += 1 * Time.deltaTime;
             if(TimeCalc >= 10)
@@ -620,7 +615,7 @@ public class CarAI : MonoBehaviour
                 StartingSpeed();
             }
         }
-        if (LeftHurdle == true && MidHurdle == true)
+        else if (LeftHurdle == true && MidHurdle == true)
         {
             TimeCalc += 1 * Time.deltaTime;
             if(TimeCalc >= 10)
@@ -633,6 +628,7 @@ public class CarAI : MonoBehaviour
         }
         else
         {
+            TimeCalc = 0;
             return;
         }
 
@@ -647,12 +643,11 @@ public class CarAI : MonoBehaviour
 
     /// <summary>
     /// Sends the car back to the waypoint stored in NearestNode, with that waypoint's position and
-    /// rotation. The test reads transform.rotation.z, which is a quaternion component and not an
-    /// angle in degrees.
+    /// rotation, once the car has rolled more than 50 degrees to either side.
     /// </summary>
     private void ResetCarPosition()
     {
-        if(transform.rotation.z <-50 || transform.rotation.z >50)
+        if(transform.eulerAngles.z > 50 && transform.eulerAngles.z < 310)
         {
             transform.position = nodes[NearestNode].transform.position;
             transform.rotation = nodes[NearestNode].transform.rotation;

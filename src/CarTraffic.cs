@@ -99,10 +99,10 @@ public class CarTraffic : MonoBehaviour
         smoothsteerangle();
         Checknodedistance();
         sensors();
-        wheelmeshFL.transform.Rotate((WheelFL.rpm * 60) / 360, 0, 0 * Time.deltaTime);
-        wheelmeshFR.transform.Rotate((WheelFR.rpm * 60) / 360, 0, 0 * Time.deltaTime);
-        wheelmeshRL.transform.Rotate((WheelRL.rpm * 60) / 360, 0, 0 * Time.deltaTime);
-        wheelmeshRR.transform.Rotate((WheelRR.rpm * 60) / 360, 0, 0 * Time.deltaTime);
+        wheelmeshFL.transform.Rotate(WheelFL.rpm * 360 / 60 * Time.deltaTime, 0, 0);
+        wheelmeshFR.transform.Rotate(WheelFR.rpm * 360 / 60 * Time.deltaTime, 0, 0);
+        wheelmeshRL.transform.Rotate(WheelRL.rpm * 360 / 60 * Time.deltaTime, 0, 0);
+        wheelmeshRR.transform.Rotate(WheelRR.rpm * 360 / 60 * Time.deltaTime, 0, 0);
         // Only the front meshes follow the wheel colliders' steer angle, since only the front
         // wheels steer.
         wheelmeshFL.transform.localEulerAngles= new Vector3(wheelmeshFL.transform.localEulerAngles.x,WheelFL.steerAngle- wheelmeshFL.transform.localEulerAngles.z,wheelmeshFL.transform.localEulerAngles.z);
@@ -116,55 +116,56 @@ public class CarTraffic : MonoBehaviour
         // 56.5.
         currentspeed =2* Mathf.PI* WheelFL.radius* WheelFL.rpm* 60/ 1000;//speed calculated from the wheel collider's rpm value
 
-        // Torque is cut to zero only when the speed equals maxspeed exactly.
-        if (currentspeed != maxspeed)
+        // Each car drives with its make's torque, by its tag, and torque is cut to zero once the
+        // speed reaches maxspeed.
+        if (currentspeed < maxspeed)
         {
-            if (tag == ("EFiat") || currentspeed != FiatMaxSpeed)
+            if (tag == ("EFiat") && currentspeed != FiatMaxSpeed)
             {
                 WheelRL.motorTorque = FiatMaxSpeed;
                 WheelRR.motorTorque = FiatMaxSpeed;
             }
-            if (tag == ("EHonda") || currentspeed != HondaMaxSpeed)
+            if (tag == ("EHonda") && currentspeed != HondaMaxSpeed)
             {
                 WheelRL.motorTorque = HondaMaxSpeed;
                 WheelRR.motorTorque = HondaMaxSpeed;
             }
-            if (tag == ("EChevrolet") || currentspeed != ChevroletMaxSpeed)
+            if (tag == ("EChevrolet") && currentspeed != ChevroletMaxSpeed)
             {
                 WheelRL.motorTorque = ChevroletMaxSpeed;
                 WheelRR.motorTorque = ChevroletMaxSpeed;
             }
-            if (tag == ("EHyundai") || currentspeed != HyundaiMaxSpeed)
+            if (tag == ("EHyundai") && currentspeed != HyundaiMaxSpeed)
             {
                 WheelRL.motorTorque = HyundaiMaxSpeed;
                 WheelRR.motorTorque = HyundaiMaxSpeed;
             }
-            if (tag == ("EPorsche") || currentspeed != PorscheMaxSpeed)
+            if (tag == ("EPorsche") && currentspeed != PorscheMaxSpeed)
             {
                 WheelRL.motorTorque = PorscheMaxSpeed;
                 WheelRR.motorTorque = PorscheMaxSpeed;
             }
-            if (tag == ("EAstonMartin") || currentspeed != AstonMartinMaxSpeed)
+            if (tag == ("EAstonMartin") && currentspeed != AstonMartinMaxSpeed)
             {
                 WheelRL.motorTorque = AstonMartinMaxSpeed;
                 WheelRR.motorTorque = AstonMartinMaxSpeed;
             }
-            if (tag == ("EFerrari") || currentspeed != FerrariMaxSpeed)
+            if (tag == ("EFerrari") && currentspeed != FerrariMaxSpeed)
             {
                 WheelRL.motorTorque = FerrariMaxSpeed;
                 WheelRR.motorTorque = FerrariMaxSpeed;
             }
-            if (tag == ("EMustang") || currentspeed != MustangMaxSpeed)
+            if (tag == ("EMustang") && currentspeed != MustangMaxSpeed)
             {
                 WheelRL.motorTorque = MustangMaxSpeed;
                 WheelRR.motorTorque = MustangMaxSpeed;
             }
-            if (tag == ("ELamborghini") || currentspeed != LamborghiniMaxSpeed)
+            if (tag == ("ELamborghini") && currentspeed != LamborghiniMaxSpeed)
             {
                 WheelRL.motorTorque = LamborghiniMaxSpeed;
                 WheelRR.motorTorque = LamborghiniMaxSpeed;
             }
-            if (tag == ("EMercedes") || currentspeed != MercedesMaxSpeed)
+            if (tag == ("EMercedes") && currentspeed != MercedesMaxSpeed)
             {
                 WheelRL.motorTorque = MercedesMaxSpeed;
                 WheelRR.motorTorque = MercedesMaxSpeed;
@@ -240,9 +241,10 @@ public class CarTraffic : MonoBehaviour
             {
              MidHurdle =true;
              Debug.DrawLine(sensorstartposition, hit.point,Color.blue); 
-             // Steers right when the hit surface faces +x or +z in world space, and left
-             // otherwise.
-             if (hit.normal.x > 0 || hit.normal.z > 0 )
+             // Steers right when the hit surface faces +x or +z in the car's local frame, and
+             // left otherwise.
+             Vector3 localnormal = transform.InverseTransformDirection(hit.normal);
+             if (localnormal.x > 0 || localnormal.z > 0 )
                 {
                     extrasteer = 45;
                 }
@@ -334,55 +336,56 @@ public class CarTraffic : MonoBehaviour
             targetsteerangle = newsteer + extrasteer;
         }
 
-        // Reverse torque is applied only when all three sensor groups report a hurdle at once.
+        // Reverse torque, the make's by its tag, is applied only when all three sensor groups
+        // report a hurdle at once.
         if (LeftHurdle && RightHurdle && MidHurdle)
         {
-            if (tag == ("EFiat") || currentspeed != -FiatMaxSpeed)
+            if (tag == ("EFiat") && currentspeed != -FiatMaxSpeed)
             {
                 WheelRL.motorTorque = -FiatMaxSpeed;
                 WheelRR.motorTorque = -FiatMaxSpeed;
             }
-            if (tag == ("EHonda") || currentspeed != -HondaMaxSpeed)
+            if (tag == ("EHonda") && currentspeed != -HondaMaxSpeed)
             {
                 WheelRL.motorTorque = -HondaMaxSpeed;
                 WheelRR.motorTorque = -HondaMaxSpeed;
             }
-            if (tag == ("EChevrolet") || currentspeed != -ChevroletMaxSpeed)
+            if (tag == ("EChevrolet") && currentspeed != -ChevroletMaxSpeed)
             {
                 WheelRL.motorTorque = -ChevroletMaxSpeed;
                 WheelRR.motorTorque = -ChevroletMaxSpeed;
             }
-            if (tag == ("EHyundai") || currentspeed != -HyundaiMaxSpeed)
+            if (tag == ("EHyundai") && currentspeed != -HyundaiMaxSpeed)
             {
                 WheelRL.motorTorque = -HyundaiMaxSpeed;
                 WheelRR.motorTorque = -HyundaiMaxSpeed;
             }
-            if (tag == ("EPorsche") || currentspeed != -PorscheMaxSpeed)
+            if (tag == ("EPorsche") && currentspeed != -PorscheMaxSpeed)
             {
                 WheelRL.motorTorque = -PorscheMaxSpeed;
                 WheelRR.motorTorque = -PorscheMaxSpeed;
             }
-            if (tag == ("EAstonMartin") || currentspeed != -AstonMartinMaxSpeed)
+            if (tag == ("EAstonMartin") && currentspeed != -AstonMartinMaxSpeed)
             {
                 WheelRL.motorTorque = -AstonMartinMaxSpeed;
                 WheelRR.motorTorque = -AstonMartinMaxSpeed;
             }
-            if (tag == ("EFerrari") || currentspeed != -FerrariMaxSpeed)
+            if (tag == ("EFerrari") && currentspeed != -FerrariMaxSpeed)
             {
                 WheelRL.motorTorque = -FerrariMaxSpeed;
                 WheelRR.motorTorque = -FerrariMaxSpeed;
             }
-            if (tag == ("EMustang") || currentspeed != -MustangMaxSpeed)
+            if (tag == ("EMustang") && currentspeed != -MustangMaxSpeed)
             {
                 WheelRL.motorTorque = -MustangMaxSpeed;
                 WheelRR.motorTorque = -MustangMaxSpeed;
             }
-            if (tag == ("ELamborghini") || currentspeed != -LamborghiniMaxSpeed)
+            if (tag == ("ELamborghini") && currentspeed != -LamborghiniMaxSpeed)
             {
                 WheelRL.motorTorque = -LamborghiniMaxSpeed;
                 WheelRR.motorTorque = -LamborghiniMaxSpeed;
             }
-            if (tag == ("EMercedes") || currentspeed != -MercedesMaxSpeed)
+            if (tag == ("EMercedes") && currentspeed != -MercedesMaxSpeed)
             {
                 WheelRL.motorTorque = -MercedesMaxSpeed;
                 WheelRR.motorTorque = -MercedesMaxSpeed;

@@ -109,15 +109,16 @@ public class TrafficCarAI : MonoBehaviour
         Transform[] pathtransform = Path.GetComponentsInChildren<Transform>();
         nodes = new List<Transform>();
 
-        // Nodes before SpawnNode are dropped, so node 0 of this car's list is its spawn node and
-        // the loop wraps back to it rather than to the path's first child.
-        for (int i = SpawnNode; i < pathtransform.Length; i++)
+        // Every node is kept, so the loop wraps back to the path's first child; the car sets off
+        // from its spawn node.
+        for (int i = 0; i < pathtransform.Length; i++)
         {
             if (pathtransform[i] != Path.transform)
             {
                 nodes.Add(pathtransform[i]);
             }
         }
+        currentnode = Mathf.Max(SpawnNode - 1, 0);
         // With SpawnNode 0 this is the path root's pose, not a waypoint's.
         SpawnPosition = pathtransform[SpawnNode].position;
         SpawnRotation = pathtransform[SpawnNode].rotation;
@@ -140,12 +141,11 @@ public class TrafficCarAI : MonoBehaviour
         sensors();
         ResetCarPosition();
 
-        // rpm * 60 / 360 is degrees per call, which equals degrees per second only when called 60
-        // times a second.
-        wheelmeshFL.transform.Rotate(WheelFL.rpm * 60 / 360, 0, (0 * Time.deltaTime));
-        wheelmeshFR.transform.Rotate(WheelFR.rpm * 60 / 360, 0, (0 * Time.deltaTime));
-        wheelmeshRL.transform.Rotate(WheelRL.rpm * 60 / 360, 0, (0 * Time.deltaTime));
-        wheelmeshRR.transform.Rotate(WheelRR.rpm * 60 / 360, 0, (0 * Time.deltaTime));
+        // rpm * 360 / 60 is degrees per second; times deltaTime it is the spin of this step.
+        wheelmeshFL.transform.Rotate(WheelFL.rpm * 360 / 60 * Time.deltaTime, 0, 0);
+        wheelmeshFR.transform.Rotate(WheelFR.rpm * 360 / 60 * Time.deltaTime, 0, 0);
+        wheelmeshRL.transform.Rotate(WheelRL.rpm * 360 / 60 * Time.deltaTime, 0, 0);
+        wheelmeshRR.transform.Rotate(WheelRR.rpm * 360 / 60 * Time.deltaTime, 0, 0);
 
         // The mesh yaw follows the collider's steer angle minus the mesh's current z, so the z
         // roll from the Rotate calls is taken out of the yaw.
@@ -185,8 +185,8 @@ public class TrafficCarAI : MonoBehaviour
         // The same km/h formula as in FixedUpdate, here using the front left wheel.
         currentspeed = (2 * Mathf.PI * WheelFL.radius * WheelFL.rpm * 60) / 1000;
 
-        // The exact float comparison almost never matches, so torque is nearly always applied.
-        if (currentspeed != maxspeed)
+        // Torque is cut once the car reaches maxspeed.
+        if (currentspeed < maxspeed)
         {
             // 120 * 1.7 gives 204 of torque at cruise and 120 * 4 gives 480 right after spawn.
             WheelRL.motorTorque = maxspeed * SpeedMultiplier;
@@ -230,10 +230,9 @@ public class TrafficCarAI : MonoBehaviour
             }
         }
         float DistanceofCurrentnode = Vector3.Distance(transform.position, nodes[currentnode].position);
-        if (currentnode > 0)
-        {
-            PreviousNodeDistance = Vector3.Distance(transform.position, nodes[currentnode - 1].position);
-        }
+        // The path is a loop, so the node before node 0 is the last one.
+        int previousnode = (currentnode + nodes.Count - 1) % nodes.Count;
+        PreviousNodeDistance = Vector3.Distance(transform.position, nodes[previousnode].position);
 
         if (DistanceofCurrentnode < PreviousNodeDistance)
         {
@@ -241,9 +240,7 @@ public class TrafficCarAI : MonoBehaviour
         }
         else if (PreviousNodeDistance < DistanceofCurrentnode)
         {
-            // When currentnode is 0 this makes NearestNode -1, and a reset from here would index
-            // out of range.
-            NearestNode = currentnode - 1;
+            NearestNode = previousnode;
         }
     }
 
@@ -277,9 +274,9 @@ public class TrafficCarAI : MonoBehaviour
                 {
                     MidHurdle = true;
                     Debug.DrawLine(sensorstartpos, hit.point, Color.blue);
-                    // The turn direction depends on the world-space hit normal, not on which side
-                    // of the car was hit.
-                    if (hit.normal.x > 0 || hit.normal.z > 0)
+                    // The turn direction comes from the hit normal in the car's local frame.
+                    Vector3 localnormal = transform.InverseTransformDirection(hit.normal);
+                    if (localnormal.x > 0 || localnormal.z > 0)
                     {
                         extrasteer = 45;
                     }
@@ -401,14 +398,13 @@ public class TrafficCarAI : MonoBehaviour
             targetsteerangle = newsteer + extrasteer;
         }
 
-        // When all three flags are set, this block and the two below each add deltaTime, so the
-        // timer runs up to three times faster.
+        // The timer grows by one deltaTime in each blocked step and starts again from 0 once the
+        // car is free.
         if (LeftHurdle == true && RightHurdle == true && MidHurdle == true)
         {
             TimeCalc += (1) * Time.deltaTime;
 
-            // About 10 seconds of blocked sensors moves the car to NearestNode's position and
-            // rotation. The timer is never reset when the car gets free, so short blocks add up.
+            // 10 seconds of blocked sensors moves the car to NearestNode's position and rotation.
             if (TimeCalc >= 10)
             {
                 transform.position = nodes[NearestNode].transform.position;
@@ -416,8 +412,7 @@ public class TrafficCarAI : MonoBehaviour
                 TimeCalc = 0;
             }
         }
-
-        if (RightHurdle == true && MidHurdle == true)
+        else if (RightHurdle == true && MidHurdle == true)
         {
             TimeCalc += (1) * Time.deltaTime;
 
@@ -428,8 +423,7 @@ public class TrafficCarAI : MonoBehaviour
                 TimeCalc = 0;
             }
         }
-
-        if (LeftHurdle == true && MidHurdle == true)
+        else if (LeftHurdle == true && MidHurdle == true)
         {
             TimeCalc += (1) * Time.deltaTime;
 
@@ -439,6 +433,10 @@ public class TrafficCarAI : MonoBehaviour
                 transform.rotation = nodes[NearestNode].transform.rotation;
                 TimeCalc = 0;
             }
+        }
+        else
+        {
+            TimeCalc = 0;
         }
     }
 
@@ -450,8 +448,8 @@ public class TrafficCarAI : MonoBehaviour
     }
     private void ResetCarPosition()
     {
-        // rotation.z is a quaternion component, always between -1 and 1, so it is never above 50.
-        if (transform.rotation.z > 50)
+        // A car rolled more than 50 degrees to either side is put back on its nearest node.
+        if (transform.eulerAngles.z > 50 && transform.eulerAngles.z < 310)
         {
             transform.position = nodes[NearestNode].transform.position;
             transform.rotation = nodes[NearestNode].transform.rotation;

@@ -9,8 +9,8 @@ using UnityEngine.SceneManagement;
 public class TrafficSpawner : MonoBehaviour
 {
     public GameObject[] TrafficCars;
-    int SpawnMostWait;
-    int SpawnLeastWait;
+    int SpawnMostWait = 5;
+    int SpawnLeastWait = 3;
     int SpawnWait = 2;
     int StartWait = 2;
     public bool Stop;
@@ -42,15 +42,13 @@ public class TrafficSpawner : MonoBehaviour
             SpawnLeastWait = 4;
             SpawnNodeNumber = 19;
         }
-        // Level_49 also matches the next block, which runs after this one, so Level_49 ends up
-        // with waits 3 to 4 and node 18.
         if (CurrentScene.name == "Level_49")
         {
             SpawnMostWait = 3;
             SpawnLeastWait = 2;
             SpawnNodeNumber = 18;
         }
-        if (CurrentScene.name == "Level_13" || CurrentScene.name == "Level_49")
+        if (CurrentScene.name == "Level_13")
         {
             SpawnMostWait = 4;
             SpawnLeastWait = 3;
@@ -86,14 +84,11 @@ public class TrafficSpawner : MonoBehaviour
             SpawnLeastWait = 3;
             SpawnNodeNumber = 80;
         }
+        SpawnWait = Random.Range(SpawnLeastWait, SpawnMostWait);
     }
     void Update()
     {
         STime += Time.deltaTime;
-        // Random.Range with int arguments excludes the maximum, so waits 3 and 5 yield 3 or 4
-        // seconds. Unlisted scenes get 0 and 0, which gives a wait of 0, so those scenes spawn
-        // every frame.
-        SpawnWait = Random.Range(SpawnLeastWait, SpawnMostWait);
         Timer += Time.deltaTime;
         Spawn();
         // This group moves the spawn node forward once every 2 seconds. Level_53 is listed twice,
@@ -172,7 +167,8 @@ public class TrafficSpawner : MonoBehaviour
 
     /// <summary>
     /// Spawns one car once the time since the last spawn exceeds the current random wait, then
-    /// resets the clock.
+    /// resets the clock and rolls the next wait. Random.Range with int arguments excludes the
+    /// maximum, so waits 3 and 5 yield 3 or 4 seconds; unlisted scenes keep those two waits.
     /// </summary>
     void Spawn()
     {
@@ -182,6 +178,7 @@ public class TrafficSpawner : MonoBehaviour
             SpawnPOS = TrafficCarAI.SpawnPosition;
             Instantiate(TrafficCars[RandomTraffic], SpawnPOS + transform.TransformPoint(0, 0, 0), TrafficCarAI.SpawnRotation);
             STime = 0;
+            SpawnWait = Random.Range(SpawnLeastWait, SpawnMostWait);
         }
         else
         {

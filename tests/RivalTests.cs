@@ -51,8 +51,11 @@ public class RivalTests : GameTest
         accelerator up = Make("Up").AddComponent<accelerator>();
         Decelerator down = Make("Down").AddComponent<Decelerator>();
         (up.Decelerator, down.Accelerator) = (down.gameObject, up.gameObject);
+        CarAI fiat = Driver<CarAI>("EFiat");
+        (fiat.Path, fiat.SceneCanvas) = (rival.Path, rival.SceneCanvas);
         EngineLoop.Step();
         Assert.Equal(230 * 5.98f, rival.WheelRL.motorTorque, 1);
+        Assert.Equal(140 * 5.98f, fiat.WheelRL.motorTorque, 1);
 
         up.SendMessage("OnTriggerEnter", rival.GetComponent<Transform>().gameObject.AddComponent<BoxCollider>());
         EngineLoop.Step();
@@ -62,6 +65,10 @@ public class RivalTests : GameTest
         down.gameObject.SetActive(true);
         down.SendMessage("OnTriggerEnter", rival.GetComponent<Collider>());
         Assert.Equal((230f, false), (CarAI.MercedesMaxSpeed, up.gameObject.activeSelf));
+
+        fiat.WheelFL.rpm = 1400;
+        EngineLoop.Step();
+        Assert.Equal(0, fiat.WheelRR.motorTorque);
     }
 
     [Fact]
@@ -89,10 +96,21 @@ public class RivalTests : GameTest
         CarAI rival = Rival("Level_07", Vector3.zero, new Vector3(0, 0, 100));
         rival.transform.position = new Vector3(0, 0, 5);
         Obstacle(new Vector3(0, 0, 7), new Vector3(4, 1, 1));
-        Steps(150);
+        Steps(490);
         Assert.Equal(new Vector3(0, 0, 5), rival.transform.position);
         Steps(20);
         Assert.Equal(Vector3.zero, rival.transform.position);
+    }
+
+    [Fact]
+    public void ARivalOrATrafficCarOnItsSideIsPutBackOnTheNearestNode()
+    {
+        CarAI rival = Rival("Level_07", new Vector3(0, 0, 20), new Vector3(0, 0, 100));
+        Path("TTCWR", new Vector3(0, 0, 20), new Vector3(0, 0, 100));
+        TrafficCarAI traffic = Driver<TrafficCarAI>("T Fiat");
+        rival.transform.rotation = traffic.transform.rotation = Quaternion.Euler(0, 0, 90);
+        EngineLoop.Step();
+        Assert.Equal((new Vector3(0, 0, 20), new Vector3(0, 0, 20)), (rival.transform.position, traffic.transform.position));
     }
 
     [Fact]
@@ -123,6 +141,30 @@ public class RivalTests : GameTest
         Assert.True(car.WheelFL.steerAngle < 0);
     }
 
+    [Fact]
+    public void ATrafficCarLoopsBackToThePathsFirstNodeAndStopsPushingAtItsTopSpeed()
+    {
+        Path("TTCWR", new Vector3(-30, 0, 50), new Vector3(0, 0, 5));
+        TrafficSpawner.SpawnNodeNumber = 2;
+        TrafficCarAI car = Driver<TrafficCarAI>("T Fiat");
+        Steps(2);
+        Assert.True(car.WheelFL.steerAngle < 0);
+        car.WheelFL.rpm = 640;
+        EngineLoop.Step();
+        Assert.Equal(0, car.WheelRL.motorTorque);
+    }
+
+    [Fact]
+    public void TrafficInALevelWithNoSettingsWaitsBetweenCars()
+    {
+        EngineLoop.OpenScene("Level_03");
+        Make("Spawner").AddComponent<TrafficSpawner>().TrafficCars = Enumerable.Repeat(Make("Prefab"), 10).ToArray();
+        Steps(100);
+        Assert.DoesNotContain(GameObject.all, go => go.name.EndsWith("(Clone)"));
+        Steps(150);
+        Assert.Single(GameObject.all, go => go.name.EndsWith("(Clone)"));
+    }
+
     [Theory]
     [InlineData(null, 20.36f)]
     [InlineData("Untagged", 2.36f)]
@@ -137,5 +179,20 @@ public class RivalTests : GameTest
         }
         Steps(2);
         Assert.Equal(steer, car.WheelFL.steerAngle, 2);
+    }
+
+    [Fact]
+    public void ACarTrafficCarDrivesWithItsMakesTorqueUpToItsTopSpeedAndReversesWhenBlocked()
+    {
+        CarTraffic car = Driver<CarTraffic>("EFiat");
+        car.Path = Path("Path", new Vector3(0, 0, 100)).transform;
+        EngineLoop.Step();
+        Assert.Equal(30, car.WheelRL.motorTorque);
+        car.WheelFL.rpm = 320;
+        EngineLoop.Step();
+        Assert.Equal(0, car.WheelRL.motorTorque);
+        Obstacle(new Vector3(0, 0.2f, 2), new Vector3(4, 1, 0.2f));
+        EngineLoop.Step();
+        Assert.Equal(-30, car.WheelRR.motorTorque);
     }
 }

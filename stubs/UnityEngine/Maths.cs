@@ -109,6 +109,8 @@ namespace UnityEngine
 
         public static float Abs(float f) => Math.Abs(f);
 
+        public static int Max(int a, int b) => Math.Max(a, b);
+
         public static float Round(float f) => (float)Math.Round(f);
 
         public static float Clamp(float value, float min, float max) => value < min ? min : value > max ? max : value;
