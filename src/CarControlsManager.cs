@@ -33,15 +33,21 @@ public class CarControlsManager : MonoBehaviour
     }
     private void Controlenabled()
     {
-        // The first two sets of buttons are only ever switched on here, never off, so they stay
-        // visible once their car has been active.
         if (Player[0].activeSelf)
         {
             ControlButtons[0].SetActive(true);
         }
+        else
+        {
+            ControlButtons[0].SetActive(false);
+        }
         if (Player[1].activeSelf)
         {
             ControlButtons[1].SetActive(true);
+        }
+        else
+        {
+            ControlButtons[1].SetActive(false);
         }
         if (Player[2].activeSelf)
         {

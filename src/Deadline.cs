@@ -28,8 +28,6 @@ public class Deadline : MonoBehaviour
     void Start()
     {
         LoseScreenFirst.SetActive(false);
-        // The total is fixed at Start. Bonus earned after that is shown in BonusEarned but not
-        // added to the total.
         TotalCashEarned = LevelCashEarned + carbasiccontroller.BonusCashEarned;
 
         ScoreBoard.SetActive(true);
@@ -49,8 +47,9 @@ public class Deadline : MonoBehaviour
             ScoreBoard.SetActive(false);
 
 
-            // Adds to the saved points each time a player car enters the trigger, and saves them
-            // under the "Points" key.
+            // Adds the cash and the bonus earned so far to the saved points each time a player car
+            // enters the trigger, and saves them under the "Points" key.
+            TotalCashEarned = LevelCashEarned + carbasiccontroller.BonusCashEarned;
             ScoreManager.Points = ScoreManager.Points + TotalCashEarned;
             PlayerPrefs.SetFloat("Points", ScoreManager.Points);
         }

@@ -465,16 +465,14 @@ public class FinishFirst : MonoBehaviour
         if (CurrentScene.name == "Level_71" && TaskInfoDisplay.LVL71 == 1)
             
             LevelCashEarned = 2250;
-        // Unlike the other replay checks, this one has no TaskInfoDisplay condition, so Level_72
-        // always pays 2250 and its 20000 entry above is never the final value.
-        if (CurrentScene.name == "Level_72" )
+        if (CurrentScene.name == "Level_72" && TaskInfoDisplay.LVL72 == 1)
           
             LevelCashEarned = 2250;
     }
     /// <summary>
     /// Marks the current level complete both in memory (TaskInfoDisplay.LVLxx) and on disk
     /// ("LevelUnlockedxx" = 1). The in-memory flag is what LevelCash reads on the next load of that
-    /// scene in this session. Level_72 has no branch, so finishing it records nothing here.
+    /// scene in this session.
     /// </summary>
     void UnlockingLevels()
     {
@@ -839,6 +837,11 @@ public class FinishFirst : MonoBehaviour
         {
             TaskInfoDisplay.LVL71 = 1;
             PlayerPrefs.SetInt("LevelUnlocked71", 1);
+        }
+        else if (CurrentScene.name == "Level_72")
+        {
+            TaskInfoDisplay.LVL72 = 1;
+            PlayerPrefs.SetInt("LevelUnlocked72", 1);
         }
     }
 }

@@ -46,10 +46,14 @@ using UnityEngine.UI;
     
         /// <summary>
         /// Unity calls this only when one of the two colliders is a trigger and at least one of the
-        /// objects has a Rigidbody. The finish sequence runs each time a matching collider enters.
+        /// objects has a Rigidbody. The finish sequence runs once, for the first matching collider.
         /// </summary>
         private void OnTriggerEnter(Collider other)
         {
+            if (LevelCleared)
+            {
+                return;
+            }
             // Only colliders carrying one of these ten tags count as finishing. Anything else
             // passing through the trigger is ignored. A new car tag has to be added here, or that
             // car never completes a level.
@@ -838,7 +842,7 @@ using UnityEngine.UI;
                   LevelCashEarned = 2250;
               }
               
-              if(CurrentScene.name == "Level_72" )
+              if(CurrentScene.name == "Level_72" && TaskInfoDisplay.LVL72 == 1)
               {
                   LevelCashEarned = 2250;
               } 
@@ -1289,6 +1293,12 @@ using UnityEngine.UI;
             {
                 TaskInfoDisplay.LVL71 = 1;
                 PlayerPrefs.SetInt("LevelUnlocked71",1);
+            }
+            
+            else if (CurrentScene.name == "Level_72")
+            {
+                TaskInfoDisplay.LVL72 = 1;
+                PlayerPrefs.SetInt("LevelUnlocked72",1);
             }
             
            

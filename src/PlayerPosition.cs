@@ -51,9 +51,9 @@ public class PlayerPosition : MonoBehaviour
             || CurrentScene.name == "Level_70"
             || CurrentScene.name == "Level_72")
         {
-            // Setting enabled to false does not return from Start. The position and rotation below
-            // are still applied on these levels, and Start is not called again.
+            // These levels keep the player where the scene has it.
             enabled = false;
+            return;
         }
 
         if (tag == "Player")

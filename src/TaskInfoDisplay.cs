@@ -166,6 +166,7 @@ public class TaskInfoDisplay : MonoBehaviour
     public static int LVL69;
     public static int LVL70;
     public static int LVL71;
+    public static int LVL72;
 
     // Start is called before the first frame update
     void Start()
@@ -249,6 +250,7 @@ public class TaskInfoDisplay : MonoBehaviour
         LVL69 = PlayerPrefs.GetInt("LevelUnlocked69", LVL69);
         LVL70 = PlayerPrefs.GetInt("LevelUnlocked70", LVL70);
         LVL71 = PlayerPrefs.GetInt("LevelUnlocked71", LVL71);
+        LVL72 = PlayerPrefs.GetInt("LevelUnlocked72", LVL72);
 
         // Every lock is switched on before UnlockLevels runs. UnlockLevels then sets each one
         // again from the flags, so the final state depends only on those flags.
@@ -329,8 +331,8 @@ public class TaskInfoDisplay : MonoBehaviour
     }
 
     /// <summary>
-    /// Each block sets lock N+1 from the flag of level N. Level 72 has a lock but no flag of its
-    /// own, because its lock reads LVL71.
+    /// Each block sets lock N+1 from the flag of level N. Level 72's own flag, LVL72, opens no
+    /// lock; its lock reads LVL71.
     /// </summary>
     void UnlockLevels()
     {

@@ -99,6 +99,7 @@ public class carbasiccontroller : MonoBehaviour
 	private float MinAngle = 90f, MaxAngle = -80f;
 	float ScreenMiddlePosition;
 	Touch touch;
+	Coroutine carstart;
 
 	void Awake()
 	{
@@ -116,7 +117,7 @@ public class carbasiccontroller : MonoBehaviour
 		// In the car selection scene the car never starts driving by itself.
 		if (CurrentScene.name != "01 Car selection menu")
 		{
-			StartCoroutine(CarStart());
+			carstart = StartCoroutine(CarStart());
 		}
 		BonusCashEarned = 0;
 
@@ -196,7 +197,8 @@ public class carbasiccontroller : MonoBehaviour
 	void FixedUpdate()
 	{
 
-		if (Input.GetKeyDown(KeyCode.LeftArrow))
+		// A held arrow key steers on every physics step.
+		if (Input.GetKey(KeyCode.LeftArrow))
 		{
 			turnleft();
 		}
@@ -204,7 +206,7 @@ public class carbasiccontroller : MonoBehaviour
 		{
 			noturn();
 		}
-		if (Input.GetKeyDown(KeyCode.RightArrow))
+		if (Input.GetKey(KeyCode.RightArrow))
 		{
 			turnright();
 		}
@@ -231,12 +233,11 @@ public class carbasiccontroller : MonoBehaviour
 			TotalCheckPoints.text = TotalCP.ToString();
 			CompletedCheckPoints.text = CCheckPoints.ToString();
 		}
-		// Adds rpm*60/360 degrees of spin around local X each step; the deltaTime only scales a
-		// zero Z term, so spin per step does not depend on the step length.
-		WheelmeshFL.transform.Rotate((WheelFL.rpm * 60 / 360), 0, 0.0f * Time.deltaTime);
-		WheelmeshFR.transform.Rotate((WheelFR.rpm * 60 / 360), 0, 0.0f * Time.deltaTime);
-		WheelmeshRL.transform.Rotate((WheelRL.rpm * 60 / 360), 0, 0.0f * Time.deltaTime);
-		WheelmeshRR.transform.Rotate((WheelRR.rpm * 60 / 360), 0, 0.0f * Time.deltaTime);
+		// Spins each mesh around local X by rpm*360/60 degrees a second, scaled by the step length.
+		WheelmeshFL.transform.Rotate(WheelFL.rpm * 360 / 60 * Time.deltaTime, 0, 0);
+		WheelmeshFR.transform.Rotate(WheelFR.rpm * 360 / 60 * Time.deltaTime, 0, 0);
+		WheelmeshRL.transform.Rotate(WheelRL.rpm * 360 / 60 * Time.deltaTime, 0, 0);
+		WheelmeshRR.transform.Rotate(WheelRR.rpm * 360 / 60 * Time.deltaTime, 0, 0);
 
 		// Front meshes take the collider's steer angle as yaw, less their own Z angle.
 		WheelmeshFL.transform.localEulerAngles = new Vector3(WheelmeshFL.transform.localEulerAngles.x, WheelFL.steerAngle - WheelmeshFL.transform.localEulerAngles.z, WheelmeshFL.transform.localEulerAngles.z);
@@ -256,7 +257,7 @@ public class carbasiccontroller : MonoBehaviour
 		if (WinScreen.activeSelf || LoseScreen.activeSelf)
 		{
 			Brake();
-			StopCoroutine(CarStart());
+			StopCoroutine(carstart);
 		}
 
 		BonusCalc();

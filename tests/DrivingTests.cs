@@ -32,6 +32,8 @@ public class DrivingTests : GameTest
         EngineLoop.PressKeyDown(KeyCode.LeftArrow);
         EngineLoop.Step();
         Assert.Equal(-30 * 7 * 0.02f, car.WheelFL.steerAngle, 3);
+        EngineLoop.Step();
+        Assert.Equal(-4.2f - 25.8f * 7 * 0.02f, car.WheelFL.steerAngle, 3);
         EngineLoop.PressKeyUp(KeyCode.LeftArrow);
         EngineLoop.PressKeyDown(KeyCode.DownArrow);
         EngineLoop.Step();
@@ -86,8 +88,12 @@ public class DrivingTests : GameTest
     [Fact]
     public void TheShownCarsControlsAreOnAndABannerIsRequested()
     {
-        OpenLevel("Level_01", "Hyundai");
+        OpenLevel("Level_01", "Fiat");
         Steps(2);
+        Assert.True(On("FiatControls"));
+        Scenes.Get("Fiat").SetActive(false);
+        Scenes.Get("Hyundai").SetActive(true);
+        EngineLoop.Step();
         Assert.True(On("HyundaiControls"));
         Assert.False(On("FiatControls") || On("PorscheControls") || On("MercedesControls"));
         Assert.Equal(1, AdManager.Instance.BannersRequested);

@@ -11,20 +11,22 @@ public class FinishTests : GameTest
         return car;
     }
 
-    [Fact]
-    public void FinishingFirstPaysTheLevelsCashAndAReplayPaysLess()
+    [Theory]
+    [InlineData("Level_05", 2000, 250)]
+    [InlineData("Level_72", 20000, 2250)]
+    public void FinishingFirstPaysTheLevelsCashAndAReplayPaysLess(string level, float cash, float replay)
     {
-        OpenLevel("Level_05", "Porsche");
+        OpenLevel(level, "Porsche");
         EngineLoop.Step();
         Enter("FinishFirst", "Porsche", 300);
         Assert.Equal((true, false, false), (On("WinScreen"), On("FinishFirst"), On("CarCTRLS")));
-        Assert.Equal(("2000", "300", 2300f), (Text("CashEarned"), Text("BonusCashEarned"), PlayerPrefs.GetFloat("Points")));
-        Assert.Equal(1, PlayerPrefs.GetInt("LevelUnlocked05"));
+        Assert.Equal((cash.ToString(), "300", cash + 300), (Text("CashEarned"), Text("BonusCashEarned"), PlayerPrefs.GetFloat("Points")));
+        Assert.Equal(1, PlayerPrefs.GetInt("LevelUnlocked" + level.Substring(6)));
 
-        OpenLevel("Level_05", "Porsche");
+        OpenLevel(level, "Porsche");
         EngineLoop.Step();
         Enter("FinishFirst", "Porsche", 0);
-        Assert.Equal(("250", 2550f), (Text("CashEarned"), ScoreManager.Points));
+        Assert.Equal((replay.ToString(), cash + 300 + replay), (Text("CashEarned"), ScoreManager.Points));
     }
 
     [Fact]
@@ -44,6 +46,8 @@ public class FinishTests : GameTest
         EngineLoop.Step();
         Enter("FinishLine", "Fiat", 10);
         Assert.Equal(("1500", false, 1510f), (Text("CashEarned"), On("StopWatch"), PlayerPrefs.GetFloat("Points")));
+        OpenLevel("Level_03");
+        EngineLoop.Step();
         Enter("FinishLine", "Fiat", 10);
         Assert.Equal(("250", 1770f, 1), (Text("CashEarned"), ScoreManager.Points, PlayerPrefs.GetInt("LevelUnlocked03")));
     }
@@ -61,8 +65,8 @@ public class FinishTests : GameTest
         (gone.Winscreen, gone.LoseScreen) = (Scenes.Get("WinScreen"), Scenes.Get("LoseScreen"));
         Steps(2);
         Scenes.Get("DeadLine").SetActive(true);
-        carbasiccontroller.BonusCashEarned = 40;
         EngineLoop.Step();
+        carbasiccontroller.BonusCashEarned = 40;
         Assert.True(gone.gameObject);
 
         Scenes.Get("DeadLine").SendMessage("OnTriggerEnter", Car("EFiat"));

@@ -5,10 +5,10 @@ using Xunit;
 public class LevelSetupTests : GameTest
 {
     [Theory]
-    [InlineData("Level_01", "Finish First", "Level 01", "Congratulations!!!", true, "GreenLand", 83, 143, 79, "Track 01")]
-    [InlineData("Level_07", "Lap Knock Out", "Level 07", "Great Job!!!", true, "BrownLand", 86, 70, 46, "Track 02")]
+    [InlineData("Level_01", "Finish First", "Level 01", "Congratulations!!!", true, "GreenLand", 83, 143, 79, "Track 01", false)]
+    [InlineData("Level_07", "Lap Knock Out", "Level 07", "Great Job!!!", true, "BrownLand", 86, 70, 46, "Track 02", true)]
     public void EachLevelSetsItsTextsGroundTrackAndStartPoint(string level, string task, string label, string winMessage,
-        bool finishFirst, string ground, byte r, byte g, byte b, string track)
+        bool finishFirst, string ground, byte r, byte g, byte b, string track, bool moved)
     {
         Scenes.Start();
         EngineLoop.OpenScene(level);
@@ -43,7 +43,7 @@ public class LevelSetupTests : GameTest
 
         Assert.True(cars.activeSelf && Scenes.Get("CarCTRLS").activeSelf && Scenes.Get("SceneCanvas").activeSelf);
         Assert.False(briefing.Taskinfo.activeSelf);
-        Assert.Equal(marker.transform.position, cars.transform.position);
-        Assert.Equal(90, cars.transform.eulerAngles.y, 3);
+        Assert.Equal(moved ? marker.transform.position : Vector3.zero, cars.transform.position);
+        Assert.Equal(moved ? 90 : 0, cars.transform.eulerAngles.y, 3);
     }
 }

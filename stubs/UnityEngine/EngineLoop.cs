@@ -19,6 +19,7 @@ namespace UnityEngine
         internal static readonly List<Object> pendingDestroy = new List<Object>();
         internal static readonly List<AsyncOperation> loads = new List<AsyncOperation>();
         internal static readonly List<KeyCode> keysDown = new List<KeyCode>(), keysUp = new List<KeyCode>();
+        internal static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>();
         internal static readonly List<Touch> touches = new List<Touch>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
@@ -47,6 +48,7 @@ namespace UnityEngine
             pendingDestroy.Clear();
             loads.Clear();
             ClearInput();
+            keysHeld.Clear();
             BuildScenes.Clear();
             OpenedUrls.Clear();
             Log.Clear();
@@ -75,9 +77,18 @@ namespace UnityEngine
             SceneManager.sceneLoaded?.Invoke(SceneManager.active, LoadSceneMode.Single);
         }
 
-        public static void PressKeyDown(KeyCode key) => keysDown.Add(key);
+        /// <summary>A key pressed this frame stays held until its release is queued.</summary>
+        public static void PressKeyDown(KeyCode key)
+        {
+            keysDown.Add(key);
+            keysHeld.Add(key);
+        }
 
-        public static void PressKeyUp(KeyCode key) => keysUp.Add(key);
+        public static void PressKeyUp(KeyCode key)
+        {
+            keysUp.Add(key);
+            keysHeld.Remove(key);
+        }
 
         public static void Touch(Touch touch) => touches.Add(touch);
 
@@ -362,6 +373,8 @@ namespace UnityEngine
     public static class Input
     {
         public static bool GetKeyDown(KeyCode key) => EngineLoop.keysDown.Contains(key);
+
+        public static bool GetKey(KeyCode key) => EngineLoop.keysHeld.Contains(key);
 
         public static bool GetKeyUp(KeyCode key) => EngineLoop.keysUp.Contains(key);
 

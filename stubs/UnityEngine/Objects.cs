@@ -243,5 +243,7 @@ namespace UnityEngine
         }
 
         public void StopCoroutine(IEnumerator routine) => EngineLoop.coroutines.RemoveAll(c => c.routine == routine);
+
+        public void StopCoroutine(Coroutine routine) => EngineLoop.coroutines.Remove(routine);
     }
 }
