@@ -28,7 +28,6 @@ public class Deadline : MonoBehaviour
     void Start()
     {
         LoseScreenFirst.SetActive(false);
-        TotalCashEarned = LevelCashEarned + carbasiccontroller.BonusCashEarned;
 
         ScoreBoard.SetActive(true);
     }
