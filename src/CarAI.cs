@@ -592,7 +592,7 @@ public class CarAI : MonoBehaviour
         // car is free.
         if (LeftHurdle == true && RightHurdle == true&& MidHurdle == true)
         {
-            TimeCalc += 1 * Time.deltaTime;
+            TimeCalc += Time.deltaTime;
             // After 10 seconds of blocking, the car is moved to NearestNode and
             // StartingSpeed restores the level's starting multiplier.
             if(TimeCalc >= 10)
@@ -606,7 +606,7 @@ public class CarAI : MonoBehaviour
         }
         else if (RightHurdle == true && MidHurdle == true)
         {
-            TimeCalc += 1 * Time.deltaTime;
+            TimeCalc += Time.deltaTime;
             if(TimeCalc >= 10)
             {
                 transform.position = nodes[NearestNode].transform.position;
@@ -617,7 +617,7 @@ public class CarAI : MonoBehaviour
         }
         else if (LeftHurdle == true && MidHurdle == true)
         {
-            TimeCalc += 1 * Time.deltaTime;
+            TimeCalc += Time.deltaTime;
             if(TimeCalc >= 10)
             {
                 transform.position = nodes[NearestNode].transform.position;

@@ -129,7 +129,7 @@ public class TrafficCarAI : MonoBehaviour
         // Loses 0.5 per second: from 4 it reaches 1.7 after about 4.6 seconds, then stays there.
         if (SpeedMultiplier > 1.7)
         {
-            SpeedMultiplier -= (0.5f) * Time.deltaTime;
+            SpeedMultiplier -= 0.5f * Time.deltaTime;
         }
 
         // Sensors run after Applysteer and smoothing in each step, so a hurdle found now only
@@ -229,16 +229,16 @@ public class TrafficCarAI : MonoBehaviour
                 currentnode = currentnode + 1;
             }
         }
-        float DistanceofCurrentnode = Vector3.Distance(transform.position, nodes[currentnode].position);
+        CurrentNodeDistance = Vector3.Distance(transform.position, nodes[currentnode].position);
         // The path is a loop, so the node before node 0 is the last one.
         int previousnode = (currentnode + nodes.Count - 1) % nodes.Count;
         PreviousNodeDistance = Vector3.Distance(transform.position, nodes[previousnode].position);
 
-        if (DistanceofCurrentnode < PreviousNodeDistance)
+        if (CurrentNodeDistance < PreviousNodeDistance)
         {
             NearestNode = currentnode;
         }
-        else if (PreviousNodeDistance < DistanceofCurrentnode)
+        else if (PreviousNodeDistance < CurrentNodeDistance)
         {
             NearestNode = previousnode;
         }
@@ -303,7 +303,7 @@ public class TrafficCarAI : MonoBehaviour
             {
                 RightHurdle = true;
                 Debug.DrawLine(sensorstartpos, hit.point, Color.red);
-                extrasteer = -30; ;
+                extrasteer = -30;
             }
         }
 
@@ -319,7 +319,7 @@ public class TrafficCarAI : MonoBehaviour
             {
                 RightHurdle = true;
                 Debug.DrawLine(sensorstartpos, hit.point, Color.red);
-                extrasteer = -15; ;
+                extrasteer = -15;
             }
         }
         if (Physics.Raycast(sensorstartpos, Quaternion.AngleAxis(anglesensor2, transform.up) * transform.forward, out hit, SideSensorLength))
@@ -334,7 +334,7 @@ public class TrafficCarAI : MonoBehaviour
             {
                 RightHurdle = true;
                 Debug.DrawLine(sensorstartpos, hit.point, Color.red);
-                extrasteer = -10; ;
+                extrasteer = -10;
             }
         }
 
@@ -352,7 +352,7 @@ public class TrafficCarAI : MonoBehaviour
             {
                 LeftHurdle = true;
                 Debug.DrawLine(sensorstartpos, hit.point, Color.green);
-                extrasteer = 30; ;
+                extrasteer = 30;
             }
         }
 
@@ -368,7 +368,7 @@ public class TrafficCarAI : MonoBehaviour
             {
                 LeftHurdle = true;
                 Debug.DrawLine(sensorstartpos, hit.point, Color.green);
-                extrasteer = 15; ;
+                extrasteer = 15;
             }
         }
 
@@ -387,7 +387,7 @@ public class TrafficCarAI : MonoBehaviour
             {
                 LeftHurdle = true;
                 Debug.DrawLine(sensorstartpos, hit.point, Color.green);
-                extrasteer = 10; ;
+                extrasteer = 10;
             }
         }
 
@@ -402,7 +402,7 @@ public class TrafficCarAI : MonoBehaviour
         // car is free.
         if (LeftHurdle == true && RightHurdle == true && MidHurdle == true)
         {
-            TimeCalc += (1) * Time.deltaTime;
+            TimeCalc += Time.deltaTime;
 
             // 10 seconds of blocked sensors moves the car to NearestNode's position and rotation.
             if (TimeCalc >= 10)
@@ -414,7 +414,7 @@ public class TrafficCarAI : MonoBehaviour
         }
         else if (RightHurdle == true && MidHurdle == true)
         {
-            TimeCalc += (1) * Time.deltaTime;
+            TimeCalc += Time.deltaTime;
 
             if (TimeCalc >= 10)
             {
@@ -425,7 +425,7 @@ public class TrafficCarAI : MonoBehaviour
         }
         else if (LeftHurdle == true && MidHurdle == true)
         {
-            TimeCalc += (1) * Time.deltaTime;
+            TimeCalc += Time.deltaTime;
 
             if (TimeCalc >= 10)
             {
