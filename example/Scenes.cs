@@ -61,7 +61,7 @@ public static class Scenes
     static void BuildGarage()
     {
         Make("ScoreManager").AddComponent<ScoreManager>();
-        GameObject[] cars = CarList(make => Make(make, Get("Cars"), make));
+        CarList(make => Make(make, Get("Cars"), make));
         GameObject noCoins = Make("NotEnufCoins");
         Make("NotEnufCoinsClose", noCoins).AddComponent<closewindow>().window = noCoins;
         GameObject unlocks = Make("UnlockButtons");

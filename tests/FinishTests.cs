@@ -3,12 +3,10 @@ using Xunit;
 
 public class FinishTests : GameTest
 {
-    static Collider Enter(string finish, string make, float bonus)
+    static void Enter(string finish, string make, float bonus)
     {
         carbasiccontroller.BonusCashEarned = bonus;
-        Collider car = Scenes.Get(make).GetComponent<Collider>();
-        Scenes.Get(finish).SendMessage("OnTriggerEnter", car);
-        return car;
+        Scenes.Get(finish).SendMessage("OnTriggerEnter", Scenes.Get(make).GetComponent<Collider>());
     }
 
     [Theory]
